@@ -1,0 +1,28 @@
+namespace IXVIRO.VIS.DataAccess.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class MigrationFirst : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(MigrationFirst));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201612131419335_vis"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return Resources.GetString("Source"); }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

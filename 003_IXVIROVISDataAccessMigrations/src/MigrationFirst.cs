@@ -1,0 +1,18 @@
+namespace IXVIRO.VIS.DataAccess.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class MigrationFirst : DbMigration
+    {
+        /// <summary>
+        /// Makes no schema change. Applying it only records this step's Id as reached.
+        /// </summary>
+        public override void Up()
+        {
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

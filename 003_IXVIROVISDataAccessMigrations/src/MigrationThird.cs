@@ -1,0 +1,18 @@
+namespace IXVIRO.VIS.DataAccess.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class MigrationThird : DbMigration
+    {
+        public override void Up()
+        {
+        }
+        
+        /// <summary>
+        /// Rolling back changes no schema. Only this step's history entry is removed.
+        /// </summary>
+        public override void Down()
+        {
+        }
+    }
+}
