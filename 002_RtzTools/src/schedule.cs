@@ -949,7 +949,7 @@ namespace RtzTools {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Xml.Serialization.XmlAttributeAttribute("note")]
         public string Note {
             get {
                 return this.noteField;

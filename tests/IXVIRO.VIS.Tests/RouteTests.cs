@@ -24,7 +24,7 @@ namespace IXVIRO.VIS.Tests
   <schedules>
     <schedule id='1' name='Plan'>
       <manual>
-        <scheduleElement waypointId='1' etd='2016-12-12T10:00:00Z' speed='11.5' />
+        <scheduleElement waypointId='1' etd='2016-12-12T10:00:00Z' speed='11.5' note='pilot on board' />
       </manual>
     </schedule>
   </schedules>
@@ -65,6 +65,7 @@ namespace IXVIRO.VIS.Tests
                 Assert.Equal("1", element.waypointId);
                 Assert.Equal(new DateTime(2016, 12, 12, 10, 0, 0, DateTimeKind.Utc), element.etd.ToUniversalTime());
                 Assert.Equal(11.5m, element.speed);
+                Assert.Equal("pilot on board", element.Note);
 
                 Assert.Equal("extension", copy.extensions.Any[0].LocalName);
                 Assert.Equal("tide", copy.extensions.Any[0].GetAttribute("name"));
