@@ -36,13 +36,14 @@ namespace IXVIRO.VIS.Utils
         {
             log.Debug(string.Format("ExecuteWebRequest url: {0}, body: {1}, content type: {2}, method: {3}, UseCertificate: {4}", url, body, contentType, method, UseCertificate.ToString()));
             var request = WebRequest.Create(url) as HttpWebRequest;
-            request.ContentType = contentType;
             request.Method = method;
             if (headers != null)
             {
-                // Replaces the request's whole header collection with the caller's.
+                // Replaces the request's whole header collection with the caller's, so the
+                // content type is set after it.
                 request.Headers = headers;
             }
+            request.ContentType = contentType;
 
             if (UseCertificate)
             {

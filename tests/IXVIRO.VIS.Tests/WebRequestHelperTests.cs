@@ -80,6 +80,9 @@ namespace IXVIRO.VIS.Tests
             response = WebRequestHelper.Post(url + "route", "{\"name\":\"Århus\"}");
             Assert.Equal(HttpStatusCode.OK, response.HttpStatusCode);
             Assert.Equal("application/json;charset=UTF8|17|{\"name\":\"Århus\"}", response.Body);
+
+            response = WebRequestHelper.Post(url + "route", "<route />", "text/xml", new WebHeaderCollection { { "X-Route", "1" } });
+            Assert.Equal("text/xml|9|<route />", response.Body);
         }
 
         [Fact]
