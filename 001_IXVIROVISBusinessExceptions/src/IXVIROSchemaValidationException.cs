@@ -34,10 +34,18 @@ namespace IXVIRO.VIS.Business.Exceptions
 
         /// <summary>
         /// Used by the runtime when deserializing; the base Exception restores its own state, such
-        /// as Message and InnerException.
+        /// as Message and InnerException, and ValidationMessage is read back here.
         /// </summary>
         protected IXVIROSchemaValidationException(SerializationInfo info, StreamingContext context)
             : base(info, context)
-        { }
+        {
+            ValidationMessage = info.GetString("ValidationMessage");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ValidationMessage", ValidationMessage);
+        }
     }
 }
