@@ -103,10 +103,11 @@ namespace IXVIRO.VIS.Utils
                 if (String.IsNullOrEmpty(identityName))
                 {
                     
-                    WindowsIdentity identity = WindowsIdentity.GetCurrent();
-
-                    if (identity != null)
-                         identityName = identity.Name;
+                    using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+                    {
+                        if (identity != null)
+                             identityName = identity.Name;
+                    }
                 }
 
                 // Example: "X" with RunningAsAccount "Y" is logged as "X (Running as: Y)".
