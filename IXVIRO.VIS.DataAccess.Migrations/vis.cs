@@ -2,15 +2,15 @@ namespace IXVIRO.VIS.DataAccess.Migrations
 {
     using System.Data.Entity.Migrations;
     
-    public partial class MigrationThird : DbMigration
+    public partial class vis : DbMigration
     {
+        /// <summary>
+        /// Makes no schema change. Applying it only records this step's Id as reached.
+        /// </summary>
         public override void Up()
         {
         }
         
-        /// <summary>
-        /// Rolling back changes no schema. Only this step's history entry is removed.
-        /// </summary>
         public override void Down()
         {
         }

@@ -2,10 +2,11 @@ namespace IXVIRO.VIS.DataAccess.Migrations
 {
     using System.Data.Entity.Migrations;
     
-    public partial class MigrationFirst : DbMigration
+    public partial class vis1 : DbMigration
     {
         /// <summary>
-        /// Makes no schema change. Applying it only records this step's Id as reached.
+        /// Contains no schema operations. Reaching this step only updates the stored migration
+        /// history.
         /// </summary>
         public override void Up()
         {

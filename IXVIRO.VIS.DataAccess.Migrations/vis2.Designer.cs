@@ -6,9 +6,9 @@ namespace IXVIRO.VIS.DataAccess.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class MigrationThird : IMigrationMetadata
+    public sealed partial class vis2 : IMigrationMetadata
     {
-        private readonly ResourceManager Resources = new ResourceManager(typeof(MigrationThird));
+        private readonly ResourceManager Resources = new ResourceManager(typeof(vis2));
         
         string IMigrationMetadata.Id
         {

@@ -2,16 +2,15 @@ namespace IXVIRO.VIS.DataAccess.Migrations
 {
     using System.Data.Entity.Migrations;
     
-    public partial class MigrationSecond : DbMigration
+    public partial class vis2 : DbMigration
     {
-        /// <summary>
-        /// Contains no schema operations. Reaching this step only updates the stored migration
-        /// history.
-        /// </summary>
         public override void Up()
         {
         }
         
+        /// <summary>
+        /// Rolling back changes no schema. Only this step's history entry is removed.
+        /// </summary>
         public override void Down()
         {
         }

@@ -6,9 +6,9 @@ namespace IXVIRO.VIS.DataAccess.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class MigrationSecond : IMigrationMetadata
+    public sealed partial class vis1 : IMigrationMetadata
     {
-        private readonly ResourceManager Resources = new ResourceManager(typeof(MigrationSecond));
+        private readonly ResourceManager Resources = new ResourceManager(typeof(vis1));
         
         string IMigrationMetadata.Id
         {

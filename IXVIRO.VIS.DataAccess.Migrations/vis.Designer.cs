@@ -6,9 +6,9 @@ namespace IXVIRO.VIS.DataAccess.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class MigrationFirst : IMigrationMetadata
+    public sealed partial class vis : IMigrationMetadata
     {
-        private readonly ResourceManager Resources = new ResourceManager(typeof(MigrationFirst));
+        private readonly ResourceManager Resources = new ResourceManager(typeof(vis));
         
         string IMigrationMetadata.Id
         {
