@@ -38,8 +38,8 @@ namespace IXVIRO.VIS.Utils
                 readStream.CopyTo(mStream);
                 // Always decodes as UTF-8 whatever charset the content header names; a leading
                 // byte order mark stays in the string as U+FEFF.
-                string content1 = Encoding.UTF8.GetString(mStream.ToArray());
-                taskSource.SetResult(content1);
+                string body = Encoding.UTF8.GetString(mStream.ToArray());
+                taskSource.SetResult(body);
             }
             catch (Exception ex)
             {
